@@ -7,6 +7,7 @@ using Talvavan.QcomControls;
 using Talvavan.QUTSManager;
 using Talvavan.Logging;
 using Talvavan.PCATApp;
+using DeviceConfig = Talvavan.PCATApp.DeviceConfig;
 
 namespace Talvavan.DeviceConfigUI
 {

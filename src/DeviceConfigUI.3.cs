@@ -6,21 +6,110 @@ using Talvavan.PCATApp.DeviceManagerInterface;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
+using Talvavan.PCATApp.DeviceConfig;
 
 namespace Talvavan.DeviceConfigUI
 {
+    [Export(typeof(IPluginModule))]
     public partial class DeviceConfigUI : UserControl, IPluginModule
     {
         private static readonly object SyncRoot = new object();
 
+        private const string WhilteSpace = " ";
+
+        private readonly IHostController hostController;
+        private readonly QutsDeviceManager qutsDeviceManager = new QutsDeviceManager();
+        private readonly DeviceConfigService devConfigService = new DeviceConfigService();
+        private readonly TextVisualizerUI textVisualizer = new TextVisualizerUI();
+        private readonly DataTable dataTableItems = new DataTable();
+        private readonly DataTable dataTablePrls = new DataTable();
+
         public delegate void SetControlPropertyThreadSafeDelagate(Control control, string controlName, object controlvalue);
+
+        [ImportingConstructor]
+        public DeviceConfigUI(IHostController hostController)
+        {
+            InitializeComponent();
+            this.hostController = hostController;
+
+            // The data tables' columns are named by the grid headers, in the order of their
+            // Rows.Add calls, and end with the integer result that the filter reads.
+            foreach (DataGridViewColumn column in new[] { resultItems, nvIdItems, subIdItems, indexItems, efsFilePathItems, payload1Items, payload2Items })
+            {
+                dataTableItems.Columns.Add(column.HeaderText);
+            }
+
+            dataTableItems.Columns.Add("FILTERINDEX", typeof(int));
+
+            foreach (DataGridViewColumn column in new[] { resultPrls, subIdPrls, namPrls, payload1Prls, payload2Prls })
+            {
+                dataTablePrls.Columns.Add(column.HeaderText);
+            }
+
+            dataTablePrls.Columns.Add("FILTERINDEX", typeof(int));
+
+            ComboBoxCefsFileType.DataSource = Enum.GetValues(typeof(EFSFileSystem));
+            ComboBoxGefsFileType.DataSource = Enum.GetValues(typeof(EFSFileSystem));
+            ComboBoxGefsVersion.DataSource = Enum.GetValues(typeof(GEFSVersion));
+            ComboBoxGefsCopyType.DataSource = Enum.GetValues(typeof(DeviceConfigService.EfsGoldenCopyType));
+            ComboBoxCefsFileType.SelectedIndex = 0;
+            ComboBoxGefsFileType.SelectedIndex = 0;
+            ComboBoxGefsCopyType.SelectedIndex = 0;
+            ComboBoxGefsVersion.SelectedIndex = 0;
+            ComboBoxDiffFilter.SelectedIndex = 0;
+            ComboBoxEfsType.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Shows an xQCN file in TreeViewXqcnView: one node for the NV items and one for the PRLs,
+        /// with a leaf per entry. Runs off the UI thread, so the tree is filled through Invoke.
+        /// </summary>
+        private void DeserializeXqcnFile(string path)
+        {
+            XElement xqcn = XDocument.Load(path).Root;
+            TreeNode items = new TreeNode("NV Items");
+            TreeNode prls = new TreeNode("PRLs");
+
+            foreach (XElement item in xqcn.Elements("NvItems").Elements("NvItem"))
+            {
+                items.Nodes.Add(new TreeNode(string.Format("NV {0} | Sub {1} | Index {2} | {3} | {4}", (string)item.Attribute("id"), (string)item.Attribute("subscriptionId"), (string)item.Attribute("index"), (string)item.Attribute("path"), item.Value.Trim())) { ImageKey = "nv_item" });
+            }
+
+            foreach (XElement prl in xqcn.Elements("Prls").Elements("Prl"))
+            {
+                prls.Nodes.Add(new TreeNode(string.Format("Sub {0} | NAM {1} | {2}", (string)prl.Attribute("subscriptionId"), (string)prl.Attribute("nam"), prl.Value.Trim())) { ImageKey = "prl" });
+            }
+
+            MethodInvoker showNodes = () =>
+            {
+                TreeViewXqcnView.Nodes.Clear();
+                TreeViewXqcnView.Nodes.AddRange(new[] { items, prls });
+            };
+
+            if (TreeViewXqcnView.InvokeRequired)
+            {
+                TreeViewXqcnView.Invoke(showNodes);
+            }
+            else
+            {
+                showNodes();
+            }
+        }
     }
 }
 
 namespace Talvavan.DeviceConfigUI
 {
+    /// <summary>
+    /// xQCN diff filters; the values match QcnDiffResultType.
+    /// </summary>
+    enum XQCNFiterType { NV_FILTER_ERROR, NV_FILTER_EQUAL, NV_FILTER_NOT_EQUAL, NV_FILTER_NOT_FOUND }
+
     /// <summary>
     /// All members are static, so these options are shared by every panel instance and each
     /// operation reads whatever was set last.

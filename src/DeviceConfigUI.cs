@@ -164,13 +164,11 @@ namespace Talvavan.DeviceConfigUI
                     return;
                 }
 
-                // This check reads the CEFS file type combo, while the copy itself uses
-                // ComboBoxGefsFileType.
-                if ((int)EFSFileSystem.QCN == (int)ComboBoxCefsFileType.SelectedItem)
+                if ((int)EFSFileSystem.QCN == (int)ComboBoxGefsFileType.SelectedItem)
                 {
                     if (!devConfigService.HasAlternateFileSystem())
                     {
-                        hostController?.ActivityLog(ComboBoxCefsFileType.SelectedItem.ToString() + " not exist in the device, Golden EFS creation not allowed", "ERROR");
+                        hostController?.ActivityLog(ComboBoxGefsFileType.SelectedItem.ToString() + " not exist in the device, Golden EFS creation not allowed", "ERROR");
                         return;
                     }
                 }
