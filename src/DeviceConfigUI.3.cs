@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Data;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Talvavan.PCATApp.DeviceConfig;
