@@ -297,24 +297,24 @@ namespace Talvavan.DeviceConfigUI
             for (int col = 0; col < dataGridXqcnDiff.ColumnCount - 1; col++)
             {
               nvData = dataRow.Cells[col].Value.ToString();
-              // Only the Items table resolves the marker. PRLS cells that show "..." are copied as
-              // the literal text.
-              if (isItemsTable && nvData.Equals("..."))
+              if (nvData.Equals("..."))
               {
                 // Grid cells are indexed by the data table's column ordinal, so the grid's column
-                // order must match dataTableItems. Full rows are matched on the EFS file path
-                // text.
-                cellEfsItemData = dataRow.Cells[this.dataTableItems.Columns[this.efsFilePathItems.HeaderText].Ordinal].Value.ToString();
-                foundDataRows = this.dataTableItems.AsEnumerable().Where(dr => dr.Field<string>(this.efsFilePathItems.HeaderText) == cellEfsItemData).ToArray();
+                // order must match the data table. Full rows are matched on the EFS file path
+                // text for items and on the NAM for PRLS.
+                DataTable fullDataTable = isItemsTable ? this.dataTableItems : this.dataTablePrls;
+                string keyColumn = isItemsTable ? this.efsFilePathItems.HeaderText : this.namPrls.HeaderText;
+                cellEfsItemData = dataRow.Cells[fullDataTable.Columns[keyColumn].Ordinal].Value.ToString();
+                foundDataRows = fullDataTable.AsEnumerable().Where(dr => dr.Field<string>(keyColumn) == cellEfsItemData).ToArray();
                 if (foundDataRows != null && foundDataRows.Length > 0)
                 {
                   // Copy takes the first matching data row, while export and double-click take the
-                  // last. With duplicate paths the two can give different payloads.
-                  nvData = foundDataRows[0].Field<string>(this.dataTableItems.Columns.IndexOf(dataGridXqcnDiff.Columns[col].HeaderText));
+                  // last. With duplicate keys the two can give different payloads.
+                  nvData = foundDataRows[0].Field<string>(fullDataTable.Columns.IndexOf(dataGridXqcnDiff.Columns[col].HeaderText));
                 }
                 else
                 {
-                  // If no data row matches the path, the cell is copied as an empty field rather
+                  // If no data row matches the key, the cell is copied as an empty field rather
                   // than as "...".
                   nvData = string.Empty;
                 }
@@ -594,10 +594,14 @@ namespace Talvavan.DeviceConfigUI
         string payload1 = string.Empty;
         string payload2 = string.Empty;
 
-        // No marker lookup is done here. The displayed PRLS payloads go to the visualizer as they
-        // are.
-        payload1 = this.textVisualizer.CalculatePayload(this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.dataTablePrls.Columns[this.payload1Prls.HeaderText].Ordinal].Value.ToString(), 16);
-        payload2 = this.textVisualizer.CalculatePayload(this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.dataTablePrls.Columns[this.payload2Prls.HeaderText].Ordinal].Value.ToString(), 16);
+        // Payloads shown as "..." are taken from the last data table row with the same NAM, as
+        // the export does. Other cells are used as displayed.
+        string nam = this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.dataTablePrls.Columns[this.namPrls.HeaderText].Ordinal].Value.ToString();
+        DataRow foundDataRow = this.dataTablePrls.AsEnumerable().LastOrDefault(dr => dr.Field<string>(this.namPrls.HeaderText) == nam);
+        payload1 = this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.dataTablePrls.Columns[this.payload1Prls.HeaderText].Ordinal].Value.ToString();
+        payload2 = this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.dataTablePrls.Columns[this.payload2Prls.HeaderText].Ordinal].Value.ToString();
+        payload1 = this.textVisualizer.CalculatePayload(payload1.Equals("...") ? foundDataRow?.Field<string>(this.payload1Prls.HeaderText) ?? string.Empty : payload1, 16);
+        payload2 = this.textVisualizer.CalculatePayload(payload2.Equals("...") ? foundDataRow?.Field<string>(this.payload2Prls.HeaderText) ?? string.Empty : payload2, 16);
 
         this.textVisualizer.SetPayload(payload1, payload2);
         this.textVisualizer.ShowDialog();

@@ -83,12 +83,13 @@ namespace Talvavan.DeviceConfigUI.Tests
                 Assert.Equal(new[] { "RESULT, SUB ID, NAM, PAYLOAD1, PAYLOAD2", "EQUAL, 0, 0, 00 0C 01, 00 0C 01", "NOT_EQUAL, 0, 1, 00 0D, 00 0E" }, Copy(harness, prls, "Copy Entire List"));
 
                 string payload1 = null, payload2 = null;
-                Harness.OnDialog(form => form is TextVisualizerUI, form =>
+                Action<Form> readPayloads = form =>
                 {
                     payload1 = Harness.Field<RichTextBox>(form, "RichTextBoxPayload1").Text;
                     payload2 = Harness.Field<RichTextBox>(form, "RichTextBoxPayload2").Text;
                     form.Close();
-                });
+                };
+                Harness.OnDialog(form => form is TextVisualizerUI, readPayloads);
                 items.Rows[1].Selected = true;
                 Harness.Raise(items, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 1));
                 Assert.Equal(" 0x00000000:  01 02", payload1.Trim('\r', '\n'));
@@ -106,6 +107,18 @@ namespace Talvavan.DeviceConfigUI.Tests
                 Assert.Equal("{\"Result\":\"NOT_EQUAL\",\"NvId\":\"20\",\"SubId\":\"0\",\"Index\":\"0\",\"EfsFilePath\":\"/nvm/num/20\",\"Payload1\":\"01 02\",\"Payload2\":\"01 03\"}", exported["Items"].Single().ToString(Newtonsoft.Json.Formatting.None));
                 Assert.Equal("1", (string)exported["Prls"].Single()["Nam"]);
                 Assert.Contains("STATUS: Successfully exported xQCN Diff CSV data.", harness.Host.Lines);
+
+                // A payload longer than the grid column takes is shown as "...", and copy and
+                // double-click give the full payload from the data table.
+                string longPayload = string.Join(" ", Enumerable.Repeat("5A", 11000));
+                harness.Get<TextBox>("TextboxQcnFile1").Text = harness.WriteFile("long.xqcn", "<xQCN><Prls><Prl subscriptionId=\"0\" nam=\"1\">" + longPayload + "</Prl></Prls></xQCN>");
+                Compare(harness);
+                Assert.Equal("...", prls.Rows[0].Cells[3].FormattedValue);
+                Assert.Equal("NOT_EQUAL, 0, 1, " + longPayload + ", 00 0E", Copy(harness, prls, "Copy Entire List")[1]);
+                prls.Rows[0].Selected = true;
+                Harness.OnDialog(form => form is TextVisualizerUI, readPayloads);
+                Harness.Raise(prls, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(" 0x00002AF0:  5A 5A 5A 5A 5A 5A 5A 5A", payload1.Trim('\r', '\n').Split('\n').Last());
             }
         }
 
