@@ -658,10 +658,13 @@ namespace Talvavan.DeviceConfigUI
               locProvFilesExists = true;
             }
 
-            // Deserialization runs under the progress bar. The success message is logged right
-            // after it returns.
-            QcomProgressBar.ExecuteWithQProgressBar(() => this.DeserializeXqcnFile(filePathTobeLoad), "Deserialize xQCN", "Deserializing xQCN file...", true);
-            this.hostController?.ActivityLog("[ LocalHost xQCN file has been loaded. Path - " + filePathTobeLoad + "]", "STATUS", true);
+            // Deserialization runs under the progress bar, only when an .xqcn file was dropped.
+            // The success message is logged right after it returns.
+            if (locProvFilesExists)
+            {
+              QcomProgressBar.ExecuteWithQProgressBar(() => this.DeserializeXqcnFile(filePathTobeLoad), "Deserialize xQCN", "Deserializing xQCN file...", true);
+              this.hostController?.ActivityLog("[ LocalHost xQCN file has been loaded. Path - " + filePathTobeLoad + "]", "STATUS", true);
+            }
           }
         }
       }

@@ -29,7 +29,10 @@ namespace Talvavan.DeviceConfigUI
 
             if (e.Node.IsSelected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(QcomColor.MenuGray), e.Bounds);
+                using (SolidBrush selectedBrush = new SolidBrush(QcomColor.MenuGray))
+                {
+                    e.Graphics.FillRectangle(selectedBrush, e.Bounds);
+                }
             }
 
             if (e.Node.Nodes.Count > 0)
@@ -336,8 +339,9 @@ namespace Talvavan.DeviceConfigUI
         }
 
         /// <summary>
-        /// Returns false if any step throws; the exception is logged but not shown in the activity
-        /// log. Null Items or Prls produces an empty grid rather than an error.
+        /// Returns false if any step throws; the exception is logged and the caller reports the
+        /// failure in the activity log. Null Items or Prls produces an empty grid rather than an
+        /// error.
         /// </summary>
         private async Task<bool> PopulateXqcnDiffData(QcnDiffResult qcnDiffResult)
         {
@@ -495,7 +499,10 @@ namespace Talvavan.DeviceConfigUI
 
                 if (qutsDeviceManager.Response.ErrorCode == ErrorCode.NO_ERROR)
                 {
-                    await PopulateXqcnDiffData(qcnDiffResult);
+                    if (!await PopulateXqcnDiffData(qcnDiffResult))
+                    {
+                        hostController?.ActivityLog("Failed to populate xQCN diff data", "ERROR");
+                    }
                 }
                 else
                 {
