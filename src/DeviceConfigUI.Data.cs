@@ -19,7 +19,7 @@ namespace Talvavan.DeviceConfigUI
     {
         private static readonly object SyncRoot = new object();
 
-        private const string WhilteSpace = " ";
+        private const string WhiteSpace = " ";
 
         private readonly IHostController hostController;
         private readonly QutsDeviceManager qutsDeviceManager = new QutsDeviceManager();
@@ -107,7 +107,7 @@ namespace Talvavan.DeviceConfigUI
     /// <summary>
     /// xQCN diff filters; the values match QcnDiffResultType.
     /// </summary>
-    enum XQCNFiterType { NV_FILTER_ERROR, NV_FILTER_EQUAL, NV_FILTER_NOT_EQUAL, NV_FILTER_NOT_FOUND }
+    enum XQCNFilterType { NV_FILTER_ERROR, NV_FILTER_EQUAL, NV_FILTER_NOT_EQUAL, NV_FILTER_NOT_FOUND }
 
     /// <summary>
     /// All members are static, so these options are shared by every panel instance and each

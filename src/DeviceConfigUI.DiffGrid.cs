@@ -137,18 +137,19 @@ namespace Talvavan.DeviceConfigUI
         {
           Color color = QcomColor.PanelGray;
           // The last grid column must hold a boxed int, or the unboxing throws and is logged. The
-          // value picks the colour: 1 green, 2 blue, 3 goldenrod, anything else panel gray. Copy
-          // and export loops stop before this column, so it is never written out.
-          int columnsCount = dataGridView.Name.Equals(this.ItemsDiffDataGridXqcnDiff.Name) ? (int)this.ItemsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.ItemsDiffDataGridXqcnDiff.ColumnCount - 1].Value : (int)this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.PrlsDiffDataGridXqcnDiff.ColumnCount - 1].Value;
-          if (columnsCount == 1)
+          // row's result picks the colour: equal green, not equal blue, not found goldenrod,
+          // anything else panel gray. Copy and export loops stop before this column, so it is
+          // never written out.
+          int diffResult = dataGridView.Name.Equals(this.ItemsDiffDataGridXqcnDiff.Name) ? (int)this.ItemsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.ItemsDiffDataGridXqcnDiff.ColumnCount - 1].Value : (int)this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.PrlsDiffDataGridXqcnDiff.ColumnCount - 1].Value;
+          if (diffResult == (int)XQCNFilterType.NV_FILTER_EQUAL)
           {
             color = Color.Green;
           }
-          else if (columnsCount == 2)
+          else if (diffResult == (int)XQCNFilterType.NV_FILTER_NOT_EQUAL)
           {
             color = Color.Blue;
           }
-          else if (columnsCount == 3)
+          else if (diffResult == (int)XQCNFilterType.NV_FILTER_NOT_FOUND)
           {
             color = Color.Goldenrod;
           }
@@ -216,9 +217,9 @@ namespace Talvavan.DeviceConfigUI
       try
       {
         this.Cursor = Cursors.WaitCursor;
-        ToolStripMenuItem toolStrip = (ToolStripMenuItem)sender;
+        ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
 
-        if (toolStrip == null)
+        if (menuItem == null)
         {
           return;
         }
@@ -228,7 +229,7 @@ namespace Talvavan.DeviceConfigUI
         System.Windows.Forms.Clipboard.Clear();
         // The menu's source control must be a QcTable, or the cast throws. Any name other than the
         // Items grid selects the PRLS grid.
-        var dataGridXqcnDiff = ((QcTable)((ContextMenuStrip)toolStrip.Owner).SourceControl).Name.Equals(this.ItemsDiffDataGridXqcnDiff.Name) ?
+        var dataGridXqcnDiff = ((QcTable)((ContextMenuStrip)menuItem.Owner).SourceControl).Name.Equals(this.ItemsDiffDataGridXqcnDiff.Name) ?
             this.ItemsDiffDataGridXqcnDiff : this.PrlsDiffDataGridXqcnDiff;
 
         if (dataGridXqcnDiff == null)
@@ -259,12 +260,12 @@ namespace Talvavan.DeviceConfigUI
         DataRow[] foundDataRows = null;
 
         DataGridViewRow[] requestedRows = null;
-        string cellEfsItemData = string.Empty;
+        string keyValue = string.Empty;
 
         isItemsTable = dataGridXqcnDiff.Name.Equals(this.ItemsDiffDataGridXqcnDiff.Name);
         // The menu text must be exactly one of these two strings. Any other item leaves
         // requestedRows null, and only the header line reaches the clipboard.
-        switch (toolStrip.Text)
+        switch (menuItem.Text)
         {
           case "Copy Item":
             if (dataGridXqcnDiff.SelectedRows.Count > 0)
@@ -304,8 +305,8 @@ namespace Talvavan.DeviceConfigUI
                 // text for items and on the NAM for PRLS.
                 DataTable fullDataTable = isItemsTable ? this.dataTableItems : this.dataTablePrls;
                 string keyColumn = isItemsTable ? this.efsFilePathItems.HeaderText : this.namPrls.HeaderText;
-                cellEfsItemData = dataRow.Cells[fullDataTable.Columns[keyColumn].Ordinal].Value.ToString();
-                foundDataRows = fullDataTable.AsEnumerable().Where(dr => dr.Field<string>(keyColumn) == cellEfsItemData).ToArray();
+                keyValue = dataRow.Cells[fullDataTable.Columns[keyColumn].Ordinal].Value.ToString();
+                foundDataRows = fullDataTable.AsEnumerable().Where(dr => dr.Field<string>(keyColumn) == keyValue).ToArray();
                 if (foundDataRows != null && foundDataRows.Length > 0)
                 {
                   // Copy takes the first matching data row, while export and double-click take the
@@ -632,8 +633,8 @@ namespace Talvavan.DeviceConfigUI
       {
         if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
         {
-          bool locProvFilesExists = false;
-          string filePathTobeLoad = string.Empty;
+          bool xqcnFileFound = false;
+          string filePathToLoad = string.Empty;
           string[] filesToProcess = (string[])e.Data.GetData(DataFormats.FileDrop, false);
           if (filesToProcess.Length > 0)
           {
@@ -648,22 +649,22 @@ namespace Talvavan.DeviceConfigUI
 
               // Only the first .xqcn file in a drop is loaded. Later ones are logged as warnings
               // and skipped, and files with other extensions are rejected with an error.
-              if (locProvFilesExists)
+              if (xqcnFileFound)
               {
                 this.hostController?.ActivityLog("[ Selected LocalHost xQCN file to be load. Ignoring LocalHost xQCN file. Path - " + file.FullName + "]", "WARNING", true);
                 continue;
               }
 
-              filePathTobeLoad = file.FullName;
-              locProvFilesExists = true;
+              filePathToLoad = file.FullName;
+              xqcnFileFound = true;
             }
 
             // Deserialization runs under the progress bar, only when an .xqcn file was dropped.
             // The success message is logged right after it returns.
-            if (locProvFilesExists)
+            if (xqcnFileFound)
             {
-              QcomProgressBar.ExecuteWithQProgressBar(() => this.DeserializeXqcnFile(filePathTobeLoad), "Deserialize xQCN", "Deserializing xQCN file...", true);
-              this.hostController?.ActivityLog("[ LocalHost xQCN file has been loaded. Path - " + filePathTobeLoad + "]", "STATUS", true);
+              QcomProgressBar.ExecuteWithQProgressBar(() => this.DeserializeXqcnFile(filePathToLoad), "Deserialize xQCN", "Deserializing xQCN file...", true);
+              this.hostController?.ActivityLog("[ LocalHost xQCN file has been loaded. Path - " + filePathToLoad + "]", "STATUS", true);
             }
           }
         }

@@ -363,8 +363,8 @@ namespace Talvavan.DeviceConfigUI
                         // Argument order must match the column order of dataTableItems, ending
                         // with the integer result that the filter reads. Each payload is shown as
                         // hex bytes with the dashes replaced. Two bytes 0x0A,0xFF would give "0A"
-                        // and "FF" joined by WhilteSpace.
-                        dataTableItems.Rows.Add(nvDiffRowDetails.Result.ToString(), nvDiffRowDetails.NvId, nvDiffRowDetails.SubscriptionId, nvDiffRowDetails.Index, nvDiffRowDetails.EfsFilePath, BitConverter.ToString(nvDiffRowDetails.Payload1).Replace("-", WhilteSpace), BitConverter.ToString(nvDiffRowDetails.Payload2).Replace("-", WhilteSpace), (int)nvDiffRowDetails.Result);
+                        // and "FF" joined by WhiteSpace.
+                        dataTableItems.Rows.Add(nvDiffRowDetails.Result.ToString(), nvDiffRowDetails.NvId, nvDiffRowDetails.SubscriptionId, nvDiffRowDetails.Index, nvDiffRowDetails.EfsFilePath, BitConverter.ToString(nvDiffRowDetails.Payload1).Replace("-", WhiteSpace), BitConverter.ToString(nvDiffRowDetails.Payload2).Replace("-", WhiteSpace), (int)nvDiffRowDetails.Result);
                     }
                 }
 
@@ -396,7 +396,7 @@ namespace Talvavan.DeviceConfigUI
                 {
                     foreach (QcnPrlDiffDetails prlDiffRowDetails in qcnDiffResult.Prls)
                     {
-                        dataTablePrls.Rows.Add(prlDiffRowDetails.Result.ToString(), prlDiffRowDetails.SubscriptionId, prlDiffRowDetails.Nam, BitConverter.ToString(prlDiffRowDetails.Payload1).Replace("-", WhilteSpace), BitConverter.ToString(prlDiffRowDetails.Payload2).Replace("-", WhilteSpace), (int)prlDiffRowDetails.Result);
+                        dataTablePrls.Rows.Add(prlDiffRowDetails.Result.ToString(), prlDiffRowDetails.SubscriptionId, prlDiffRowDetails.Nam, BitConverter.ToString(prlDiffRowDetails.Payload1).Replace("-", WhiteSpace), BitConverter.ToString(prlDiffRowDetails.Payload2).Replace("-", WhiteSpace), (int)prlDiffRowDetails.Result);
                     }
                 }
 
@@ -445,23 +445,23 @@ namespace Talvavan.DeviceConfigUI
                     // filterIndex 1 and the filter "FILTERINDEX = 1".
                     filterIndex--;
 
-                    if (filterIndex == (int)XQCNFiterType.NV_FILTER_ERROR)
+                    if (filterIndex == (int)XQCNFilterType.NV_FILTER_ERROR)
                     {
                         (ItemsDiffDataGridXqcnDiff.DataSource as DataTable).DefaultView.RowFilter = string.Format("FILTERINDEX = {0}", filterIndex);
                         (PrlsDiffDataGridXqcnDiff.DataSource as DataTable).DefaultView.RowFilter = string.Format("FILTERINDEX = {0}", filterIndex);
                     }
-                    else if (filterIndex == (int)XQCNFiterType.NV_FILTER_EQUAL)
+                    else if (filterIndex == (int)XQCNFilterType.NV_FILTER_EQUAL)
                     {
                         (ItemsDiffDataGridXqcnDiff.DataSource as DataTable).DefaultView.RowFilter = string.Format("FILTERINDEX = {0}", filterIndex);
                         (PrlsDiffDataGridXqcnDiff.DataSource as DataTable).DefaultView.RowFilter = string.Format("FILTERINDEX = {0}", filterIndex);
                     }
 
-                    else if (filterIndex == (int)XQCNFiterType.NV_FILTER_NOT_EQUAL)
+                    else if (filterIndex == (int)XQCNFilterType.NV_FILTER_NOT_EQUAL)
                     {
                         (ItemsDiffDataGridXqcnDiff.DataSource as DataTable).DefaultView.RowFilter = string.Format("FILTERINDEX = {0}", filterIndex);
                         (PrlsDiffDataGridXqcnDiff.DataSource as DataTable).DefaultView.RowFilter = string.Format("FILTERINDEX = {0}", filterIndex);
                     }
-                    else if (filterIndex == (int)XQCNFiterType.NV_FILTER_NOT_FOUND)
+                    else if (filterIndex == (int)XQCNFilterType.NV_FILTER_NOT_FOUND)
                     {
                         (ItemsDiffDataGridXqcnDiff.DataSource as DataTable).DefaultView.RowFilter = string.Format("FILTERINDEX = {0}", filterIndex);
                         (PrlsDiffDataGridXqcnDiff.DataSource as DataTable).DefaultView.RowFilter = string.Format("FILTERINDEX = {0}", filterIndex);
