@@ -101,8 +101,7 @@ namespace Talvavan.DeviceConfigUI
         {
             try
             {
-                var txt = sender as TextBox;
-                if (txt != null)
+                if (sender is TextBox)
                 {
                     this.TextBoxPath.Select(0, 0);
                 }

@@ -226,7 +226,7 @@ namespace Talvavan.DeviceConfigUI
 
         // The clipboard is cleared first, so a failure later in this method leaves it empty rather
         // than holding older text.
-        System.Windows.Forms.Clipboard.Clear();
+        Clipboard.Clear();
         // The menu's source control must be a QcTable, or the cast throws. Any name other than the
         // Items grid selects the PRLS grid.
         var dataGridXqcnDiff = ((QcTable)((ContextMenuStrip)menuItem.Owner).SourceControl).Name.Equals(this.ItemsDiffDataGridXqcnDiff.Name) ?
@@ -255,14 +255,9 @@ namespace Talvavan.DeviceConfigUI
 
         strBuilder.Append(Environment.NewLine);
 
-        string nvData = string.Empty;
-        bool isItemsTable = false;
-        DataRow[] foundDataRows = null;
-
         DataGridViewRow[] requestedRows = null;
-        string keyValue = string.Empty;
 
-        isItemsTable = dataGridXqcnDiff.Name.Equals(this.ItemsDiffDataGridXqcnDiff.Name);
+        bool isItemsTable = dataGridXqcnDiff.Name.Equals(this.ItemsDiffDataGridXqcnDiff.Name);
         // The menu text must be exactly one of these two strings. Any other item leaves
         // requestedRows null, and only the header line reaches the clipboard.
         switch (menuItem.Text)
@@ -297,7 +292,7 @@ namespace Talvavan.DeviceConfigUI
           {
             for (int col = 0; col < dataGridXqcnDiff.ColumnCount - 1; col++)
             {
-              nvData = dataRow.Cells[col].Value.ToString();
+              string nvData = dataRow.Cells[col].Value.ToString();
               if (nvData.Equals("..."))
               {
                 // Grid cells are indexed by the data table's column ordinal, so the grid's column
@@ -305,8 +300,8 @@ namespace Talvavan.DeviceConfigUI
                 // text for items and on the NAM for PRLS.
                 DataTable fullDataTable = isItemsTable ? this.dataTableItems : this.dataTablePrls;
                 string keyColumn = isItemsTable ? this.efsFilePathItems.HeaderText : this.namPrls.HeaderText;
-                keyValue = dataRow.Cells[fullDataTable.Columns[keyColumn].Ordinal].Value.ToString();
-                foundDataRows = fullDataTable.AsEnumerable().Where(dr => dr.Field<string>(keyColumn) == keyValue).ToArray();
+                string keyValue = dataRow.Cells[fullDataTable.Columns[keyColumn].Ordinal].Value.ToString();
+                DataRow[] foundDataRows = fullDataTable.AsEnumerable().Where(dr => dr.Field<string>(keyColumn) == keyValue).ToArray();
                 if (foundDataRows != null && foundDataRows.Length > 0)
                 {
                   // Copy takes the first matching data row, while export and double-click take the
@@ -473,7 +468,7 @@ namespace Talvavan.DeviceConfigUI
 
         // The file is overwritten, not appended. Encoding.UTF8 writes a byte order mark before the
         // JSON.
-        using (StreamWriter sw = new StreamWriter(filePath, false, System.Text.Encoding.UTF8))
+        using (StreamWriter sw = new StreamWriter(filePath, false, Encoding.UTF8))
         {
           serializer.Serialize(sw, qcnDiff);
         }
@@ -592,15 +587,13 @@ namespace Talvavan.DeviceConfigUI
         }
 
         this.textVisualizer.SetTitleText("PRLS ");
-        string payload1 = string.Empty;
-        string payload2 = string.Empty;
 
         // Payloads shown as "..." are taken from the last data table row with the same NAM, as
         // the export does. Other cells are used as displayed.
         string nam = this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.dataTablePrls.Columns[this.namPrls.HeaderText].Ordinal].Value.ToString();
         DataRow foundDataRow = this.dataTablePrls.AsEnumerable().LastOrDefault(dr => dr.Field<string>(this.namPrls.HeaderText) == nam);
-        payload1 = this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.dataTablePrls.Columns[this.payload1Prls.HeaderText].Ordinal].Value.ToString();
-        payload2 = this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.dataTablePrls.Columns[this.payload2Prls.HeaderText].Ordinal].Value.ToString();
+        string payload1 = this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.dataTablePrls.Columns[this.payload1Prls.HeaderText].Ordinal].Value.ToString();
+        string payload2 = this.PrlsDiffDataGridXqcnDiff.Rows[e.RowIndex].Cells[this.dataTablePrls.Columns[this.payload2Prls.HeaderText].Ordinal].Value.ToString();
         payload1 = this.textVisualizer.CalculatePayload(payload1.Equals("...") ? foundDataRow?.Field<string>(this.payload1Prls.HeaderText) ?? string.Empty : payload1, 16);
         payload2 = this.textVisualizer.CalculatePayload(payload2.Equals("...") ? foundDataRow?.Field<string>(this.payload2Prls.HeaderText) ?? string.Empty : payload2, 16);
 
@@ -617,7 +610,7 @@ namespace Talvavan.DeviceConfigUI
     /// <summary>
     /// This function is used to UI part
     /// </summary>
-    private void TabXqcnView_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
+    private void TabXqcnView_DragEnter(object sender, DragEventArgs e)
     {
       // Only file drops are accepted. For any other data the effect stays None, so Windows shows
       // the no-drop cursor.
@@ -640,7 +633,7 @@ namespace Talvavan.DeviceConfigUI
           {
             foreach (string filePath in filesToProcess)
             {
-              FileInfo file = new System.IO.FileInfo(filePath);
+              FileInfo file = new FileInfo(filePath);
               if (!file.Extension.Equals(".xqcn", StringComparison.OrdinalIgnoreCase))
               {
                 this.hostController?.ActivityLog("[ LocalHost xQCN file does not have a xQCN format. Path - " + file.FullName + "]", "ERROR", true);

@@ -242,8 +242,7 @@ namespace Talvavan.DeviceConfigUI
                     hostController.ActivityLog("[ Factory EFS Status Polling Interval (ms) - " + TextBoxStatusPollingIntervalInMs.Text + " ]", "STATUS");
                     hostController.ActivityLog("[ Factory EFS Status Polling Max Attempts - " + TextBoxStatusPollingMaxAttempts.Text + " ]", "STATUS");
 
-                    bool factoryEfsStatus = false;
-                    factoryEfsStatus = QcomProgressBar.ExecuteWithQProgressBar<bool>(() => devConfigService.CreateFactoryEfsCopy((EFSFileSystem)ComboBoxGefsFileType.SelectedItem, Int32.Parse(TextBoxStatusPollingIntervalInMs.Text), Int32.Parse(TextBoxStatusPollingMaxAttempts.Text)), "Create Factory EFS", "Creating Factory EFS copy...", true);
+                    bool factoryEfsStatus = QcomProgressBar.ExecuteWithQProgressBar<bool>(() => devConfigService.CreateFactoryEfsCopy((EFSFileSystem)ComboBoxGefsFileType.SelectedItem, Int32.Parse(TextBoxStatusPollingIntervalInMs.Text), Int32.Parse(TextBoxStatusPollingMaxAttempts.Text)), "Create Factory EFS", "Creating Factory EFS copy...", true);
 
                     hostController?.ActivityLog("[ Status      - " + devConfigService.ErrorCode.ToString() + " ]", "WARNING");
                     hostController?.ActivityLog("[ Response    - " + (string.IsNullOrWhiteSpace(devConfigService.ErrorString) ? "NO ERROR" : devConfigService.ErrorString) + " ]", "WARNING");
